@@ -1,0 +1,11 @@
+using Foundation;
+using ObjCRuntime;
+
+namespace BrivoTia
+{
+	// @interface AMAUserProfileUpdate : NSObject
+	[BaseType (typeof(NSObject))]
+	interface AMAUserProfileUpdate
+	{
+	}
+}
