@@ -89,17 +89,4 @@ namespace BrivoTia {
 		[Export ("customString:")]
 		AMACustomStringAttribute CustomString (string name);
 	}
-
-	// @interface AMANotificationsEnabledAttribute : NSObject
-	[BaseType (typeof(NSObject))]
-	[Protocol]
-	interface AMANotificationsEnabledAttribute {
-		// -(AMAUserProfileUpdate * _Nonnull)withValue:(BOOL)value;
-		[Export ("withValue:")]
-		AMAUserProfileUpdate WithValue (bool value);
-
-		// -(AMAUserProfileUpdate * _Nonnull)withValueReset;
-		[Export ("withValueReset")]
-		AMAUserProfileUpdate WithValueReset { get; }
-	}
 }

@@ -18,7 +18,7 @@ namespace BrivoTia {
 		// -(id _Nonnull)copyWithZone:(NSZone * _Nullable)zone;
 		[Export ("copyWithZone:")]
 		[Preserve (Conditional = true)]
-		NSObject Copy (NSZone zone);
+		NSObject Copy ([NullAllowed] NSZone zone);
 
 		// -(void)setAdditionalInfo:(NSString * _Nonnull)info forKey:(NSString * _Nonnull)key;
 		[Export ("setAdditionalInfo:forKey:")]
@@ -100,41 +100,5 @@ namespace BrivoTia {
 		[Abstract]
 		[Export ("setupWebViewReporting:onFailure:")]
 		void SetupWebViewReporting (AMAJSControlling controller, [NullAllowed] Action<NSError> onFailure);
-	}
-
-	// @protocol AMABirthDateAttribute <NSObject>
-	[Protocol]
-	[BaseType (typeof(NSObject))]
-	interface AMABirthDateAttribute
-	{
-		// -(AMAUserProfileUpdate * _Nonnull)withAge:(NSUInteger)value;
-		[Abstract]
-		[Export ("withAge:")]
-		AMAUserProfileUpdate WithAge (nuint value);
-
-		// -(AMAUserProfileUpdate * _Nonnull)withYear:(NSUInteger)year;
-		[Abstract]
-		[Export ("withYear:")]
-		AMAUserProfileUpdate WithYear (nuint year);
-
-		// -(AMAUserProfileUpdate * _Nonnull)withYear:(NSUInteger)year month:(NSUInteger)month;
-		[Abstract]
-		[Export ("withYear:month:")]
-		AMAUserProfileUpdate WithYear (nuint year, nuint month);
-
-		// -(AMAUserProfileUpdate * _Nonnull)withYear:(NSUInteger)year month:(NSUInteger)month day:(NSUInteger)day;
-		[Abstract]
-		[Export ("withYear:month:day:")]
-		AMAUserProfileUpdate WithYear (nuint year, nuint month, nuint day);
-
-		// -(AMAUserProfileUpdate * _Nonnull)withDateComponents:(NSDateComponents * _Nonnull)dateComponents;
-		[Abstract]
-		[Export ("withDateComponents:")]
-		AMAUserProfileUpdate WithDateComponents (NSDateComponents dateComponents);
-
-		// -(AMAUserProfileUpdate * _Nonnull)withValueReset;
-		[Abstract]
-		[Export ("withValueReset")]
-		AMAUserProfileUpdate WithValueReset { get; }
 	}
 }

@@ -31,6 +31,12 @@ namespace ObjCRuntime
 					del (Runtime.GetNSObject<Foundation.NSDictionary<Foundation.NSString, Foundation.NSObject>> (arg0)!, Runtime.GetNSObject<Foundation.NSError> (arg1)!);
 				}
 			}
+			[BindingImpl (BindingImplOptions.GeneratedCode | BindingImplOptions.Optimizable)]
+			internal static unsafe BlockLiteral CreateBlock (BrivoTia.AMAIdentifiersCompletionBlock callback)
+			{
+				delegate* unmanaged<IntPtr, NativeHandle, NativeHandle, void> trampoline = &Invoke;
+				return new BlockLiteral (trampoline, callback, typeof (SDAMAIdentifiersCompletionBlock), nameof (Invoke));
+			}
 			/// <summary>
 			/// A null callback yields a default block literal, so native code receives a null block
 			/// rather than one that invokes nothing.

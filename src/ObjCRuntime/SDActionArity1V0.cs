@@ -30,6 +30,13 @@ namespace ObjCRuntime
 				}
 			}
 
+			[BindingImpl (BindingImplOptions.GeneratedCode | BindingImplOptions.Optimizable)]
+			internal static unsafe BlockLiteral CreateBlock (System.Action<Foundation.NSError> callback)
+			{
+				delegate* unmanaged<IntPtr, NativeHandle, void> trampoline = &Invoke;
+				return new BlockLiteral (trampoline, callback, typeof (SDActionArity1V0), nameof (Invoke));
+			}
+
 			/// <summary>
 			/// Null maps to a null native block, which the failure parameters accept.
 			/// </summary>
