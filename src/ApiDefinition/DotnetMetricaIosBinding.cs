@@ -249,8 +249,8 @@ namespace BrivoTia
 		[ObjCRuntime.BindingImpl (ObjCRuntime.BindingImplOptions.GeneratedCode | ObjCRuntime.BindingImplOptions.Optimizable)]
 		public virtual Foundation.NSObject Copy (Foundation.NSZone zone)
 		{
-			// A null zone throws here even though the native method accepts a nil zone.
-			var native_zone = zone.GetNonNullHandle (nameof (zone));
+			// A null zone goes as nil, which the native method accepts.
+			var native_zone = zone.GetHandle ();
 
 			if (IsDirectBinding) {
 				// The native method returns a retained (+1) object; GetNSObject wraps it but the
@@ -267,7 +267,7 @@ namespace BrivoTia
 		[ObjCRuntime.BindingImpl (ObjCRuntime.BindingImplOptions.GeneratedCode | ObjCRuntime.BindingImplOptions.Optimizable)]
 		public virtual Foundation.NSObject MutableCopy (Foundation.NSZone zone)
 		{
-			var native_zone = zone.GetNonNullHandle (nameof (zone));
+			var native_zone = zone.GetHandle ();
 
 			if (IsDirectBinding) {
 				// Same ownership and typing as Copy; the result is a separate native object from

@@ -255,15 +255,14 @@ namespace BrivoTia
 		// +(AMAAppMetricaReporting * _Nonnull)reporterForAPIKey:(NSString * _Nonnull)APIKey;
 		[Export ("reporterForAPIKey:")]
 		[BindingImpl (BindingImplOptions.GeneratedCode | BindingImplOptions.Optimizable)]
-		public static AMAAppMetricaReporting ReporterForAPIKey (string APIKey)
+		public static IAMAAppMetricaReporting ReporterForAPIKey (string APIKey)
 		{
 			if (APIKey is null)
 				ObjCRuntime.ThrowHelper.ThrowArgumentNullException (nameof (APIKey));
 			var nsAPIKey = CoreFoundation.CFString.CreateNative (APIKey);
-			// GetNSObject returns the existing managed wrapper for this native reporter or creates
-			// one. Repeated calls with the same key can therefore yield the same managed object
-			// when the native side returns the same instance.
-			var ret = Runtime.GetNSObject<AMAAppMetricaReporting> (Messaging.NativeHandle_objc_msgSend_NativeHandle (class_ptr, Selector.GetHandle ("reporterForAPIKey:"), nsAPIKey));
+			// GetINativeObject returns the live peer of this native reporter, or wraps it in the
+			// protocol's wrapper, whose members send to the native reporter.
+			var ret = Runtime.GetINativeObject<IAMAAppMetricaReporting> (Messaging.NativeHandle_objc_msgSend_NativeHandle (class_ptr, Selector.GetHandle ("reporterForAPIKey:"), nsAPIKey), false);
 			// The key string is released only after the native call has returned its result.
 			CoreFoundation.CFString.ReleaseNative (nsAPIKey);
 			return ret;

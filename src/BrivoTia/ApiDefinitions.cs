@@ -52,41 +52,41 @@ namespace BrivoTia {
 		// +(AMACustomNumberAttribute * _Nonnull)customNumber:(NSString * _Nonnull)name;
 		[Static]
 		[Export ("customNumber:")]
-		AMACustomNumberAttribute CustomNumber (string name);
+		IAMACustomNumberAttribute CustomNumber (string name);
 
 		// +(AMACustomBoolAttribute * _Nonnull)customBool:(NSString * _Nonnull)name;
 		[Static]
 		[Export ("customBool:")]
-		AMACustomBoolAttribute CustomBool (string name);
+		IAMACustomBoolAttribute CustomBool (string name);
 
 		// +(AMANameAttribute * _Nonnull)name;
 		[Static]
 		[Export ("name")]
-		AMANameAttribute Name { get; }
+		IAMANameAttribute Name { get; }
 
 		// +(AMABirthDateAttribute * _Nonnull)birthDate;
 		[Static]
 		[Export ("birthDate")]
-		AMABirthDateAttribute BirthDate { get; }
+		IAMABirthDateAttribute BirthDate { get; }
 
 		// +(AMACustomCounterAttribute * _Nonnull)customCounter:(NSString * _Nonnull)name;
 		[Static]
 		[Export ("customCounter:")]
-		AMACustomCounterAttribute CustomCounter (string name);
+		IAMACustomCounterAttribute CustomCounter (string name);
 
 		// +(AMAGenderAttribute * _Nonnull)gender;
 		[Static]
 		[Export ("gender")]
-		AMAGenderAttribute Gender { get; }
+		IAMAGenderAttribute Gender { get; }
 
 		// +(AMANotificationsEnabledAttribute * _Nonnull)notificationsEnabled;
 		[Static]
 		[Export ("notificationsEnabled")]
-		AMANotificationsEnabledAttribute NotificationsEnabled { get; }
+		IAMANotificationsEnabledAttribute NotificationsEnabled { get; }
 
 		// +(AMACustomStringAttribute * _Nonnull)customString:(NSString * _Nonnull)name;
 		[Static]
 		[Export ("customString:")]
-		AMACustomStringAttribute CustomString (string name);
+		IAMACustomStringAttribute CustomString (string name);
 	}
 }
