@@ -339,6 +339,7 @@ namespace Bgen {
 
 		(List<string> pre, List<string> args, List<string> post, List<string> blocks) Marshal (Member m)
 		{
+			var checks = new List<string> (); // every argument is checked before any native object is made
 			var pre = new List<string> ();
 			var args = new List<string> ();
 			var post = new List<string> ();
@@ -348,7 +349,7 @@ namespace Bgen {
 				var id = n.TrimStart ('@');
 				var kind = KindOf (p.Type);
 				if (!p.NullAllowed && (kind == Kind.String || kind == Kind.Array))
-					pre.Add ($"if ({n} is null)\n\t\t\t\tObjCRuntime.ThrowHelper.ThrowArgumentNullException (nameof ({n}));");
+					checks.Add ($"if ({n} is null)\n\t\t\t\tObjCRuntime.ThrowHelper.ThrowArgumentNullException (nameof ({n}));");
 				switch (kind) {
 				case Kind.String:
 					pre.Add ($"var ns{id} = CFString.CreateNative ({n});");
@@ -356,7 +357,7 @@ namespace Bgen {
 					post.Add ($"CFString.ReleaseNative (ns{id});");
 					break;
 				case Kind.Object:
-					pre.Add (p.NullAllowed ? $"var native_{id} = {n}.GetHandle ();" : $"var native_{id} = {n}.GetNonNullHandle (nameof ({n}));");
+					(p.NullAllowed ? pre : checks).Add (p.NullAllowed ? $"var native_{id} = {n}.GetHandle ();" : $"var native_{id} = {n}.GetNonNullHandle (nameof ({n}));");
 					args.Add ("native_" + id);
 					break;
 				case Kind.Protocol:
@@ -381,7 +382,7 @@ namespace Bgen {
 					break;
 				}
 			}
-			return (pre, args, post, blocks);
+			return (checks.Concat (pre).ToList (), args, post, blocks);
 		}
 
 		static string Wrap (Kind kind, string type, string call)

@@ -59,7 +59,6 @@ namespace AMAStandIn {
 		static readonly List<Report> serverLog = new ();
 		static readonly Dictionary<string, Reporter> reporters = new ();
 		static Reporter main = new ();
-		static Dictionary<string, IntPtr> settings;
 		static bool locationTracking, accurateLocationTracking, allowsBackgroundLocationUpdates;
 		static IntPtr customLocation;
 		static string deviceID, deviceIDHash, uuid;
@@ -87,7 +86,6 @@ namespace AMAStandIn {
 				serverLog.Clear ();
 				reporters.Clear ();
 				main = new Reporter ();
-				settings = null;
 				locationTracking = accurateLocationTracking = allowsBackgroundLocationUpdates = false;
 				customLocation = IntPtr.Zero;
 			}
@@ -269,8 +267,7 @@ namespace AMAStandIn {
 			metrica ["+activateWithConfiguration:"] = (self, a) => Set (() => {
 				if (main.Activated)
 					return;
-				settings = a.Obj (0).Ivars.ToDictionary (p => p.Key, p => Keep (p.Value));
-				Configure (main, settings);
+				Configure (main, a.Obj (0).Ivars);
 				deviceID ??= Guid.NewGuid ().ToString ("N");
 				deviceIDHash ??= BitConverter.ToUInt64 (SHA256.HashData (Encoding.UTF8.GetBytes (deviceID))).ToString ();
 				uuid ??= Guid.NewGuid ().ToString ("N");
