@@ -40,6 +40,7 @@ namespace AMAStandIn {
 		public const string ErrorDomain = "AMAStandInErrorDomain";
 		public const string JSHandlerName = "AMAJSReporter";
 		public const string LibraryVersion = "0.1.0-standin";
+		const string NotActivated = "The reporter is not activated.";
 
 		sealed class Reporter {
 			public string APIKey;
@@ -239,7 +240,7 @@ namespace AMAStandIn {
 			});
 			Both ("setupWebViewReporting:onFailure:", (r, a) => {
 				if (!r.Activated)
-					return Add (r, a [1], null, null, null);
+					return Fail (a [1], 1, NotActivated);
 				var content = Native.Send (a [0], "userContentController");
 				if (content == IntPtr.Zero)
 					return Fail (a [1], 5, "The controller gave no user content controller.");
@@ -336,7 +337,7 @@ namespace AMAStandIn {
 		static IntPtr Add (Reporter r, IntPtr onFailure, string type, string name, object value, (int code, string description) error = default)
 		{
 			if (!r.Activated)
-				return Fail (onFailure, 1, "The reporter is not activated.");
+				return Fail (onFailure, 1, NotActivated);
 			if (type == "event" && string.IsNullOrEmpty (name))
 				return Fail (onFailure, 2, "The event name is empty.");
 			if (error.description is not null)
@@ -377,7 +378,7 @@ namespace AMAStandIn {
 			IntPtr error = IntPtr.Zero;
 			var ids = new List<KeyValuePair<IntPtr, IntPtr>> ();
 			if (!main.Activated)
-				error = NSError.Create (ErrorDomain, 1, "The reporter is not activated.");
+				error = NSError.Create (ErrorDomain, 1, NotActivated);
 			else
 				foreach (var (key, value) in new [] { ("kAMADeviceIDKey", deviceID), ("kAMADeviceIDHashKey", deviceIDHash), ("kAMAUUIDKey", uuid) })
 					if (keys is null || keys.Contains (constants [key]))
