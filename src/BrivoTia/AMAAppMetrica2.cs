@@ -374,11 +374,11 @@ namespace BrivoTia
 		public static CLLocation CustomLocation {
 			// The getter returns a managed wrapper for whatever location the library holds, or
 			// null when none is set.
-			[Export ("customLocation", ArgumentSemantic.Assign)]
+			[Export ("customLocation", ArgumentSemantic.Copy)]
 			get {
 				return Runtime.GetNSObject<CLLocation> (Messaging.NativeHandle_objc_msgSend (class_ptr, Selector.GetHandle ("customLocation")));
 			}
-			[Export ("setCustomLocation:", ArgumentSemantic.Assign)]
+			[Export ("setCustomLocation:", ArgumentSemantic.Copy)]
 			set {
 				// A null location becomes nil, which clears the custom location under the nullable
 				// declaration. The native property copies the value it is given.

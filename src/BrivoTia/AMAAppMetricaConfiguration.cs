@@ -21,11 +21,11 @@ namespace BrivoTia
 
 		// @property (assign, nonatomic, getter = isAccurateLocationTrackingEnabled) BOOL accurateLocationTracking;
 		[Export ("accurateLocationTracking")]
-		bool AccurateLocationTracking { get; set; }
+		bool AccurateLocationTracking { [Bind ("isAccurateLocationTrackingEnabled")] get; set; }
 
 		// @property (assign, nonatomic, getter = isAllowsBackgroundLocationUpdatesEnabled) BOOL allowsBackgroundLocationUpdates;
 		[Export ("allowsBackgroundLocationUpdates")]
-		bool AllowsBackgroundLocationUpdates { get; set; }
+		bool AllowsBackgroundLocationUpdates { [Bind ("isAllowsBackgroundLocationUpdatesEnabled")] get; set; }
 
 		// @property (copy, nonatomic) NSString * _Nullable appBuildNumber;
 		[NullAllowed, Export ("appBuildNumber")]
@@ -33,7 +33,7 @@ namespace BrivoTia
 
 		// @property (assign, nonatomic, getter = isAppOpenTrackingEnabled) BOOL appOpenTrackingEnabled;
 		[Export ("appOpenTrackingEnabled")]
-		bool AppOpenTrackingEnabled { get; set; }
+		bool AppOpenTrackingEnabled { [Bind ("isAppOpenTrackingEnabled")] get; set; }
 
 		// @property (copy, nonatomic) NSString * _Nullable appVersion;
 		[NullAllowed, Export ("appVersion")]
@@ -49,7 +49,7 @@ namespace BrivoTia
 
 		// @property (assign, nonatomic, getter = isDataSendingEnabled) BOOL dataSendingEnabled;
 		[Export ("dataSendingEnabled")]
-		bool DataSendingEnabled { get; set; }
+		bool DataSendingEnabled { [Bind ("isDataSendingEnabled")] get; set; }
 
 		// @property (assign, nonatomic) NSUInteger dispatchPeriod;
 		[Export ("dispatchPeriod")]
@@ -57,15 +57,15 @@ namespace BrivoTia
 
 		// @property (assign, nonatomic, getter = shouldHandleActivationAsSessionStart) BOOL handleActivationAsSessionStart;
 		[Export ("handleActivationAsSessionStart")]
-		bool HandleActivationAsSessionStart { get; set; }
+		bool HandleActivationAsSessionStart { [Bind ("shouldHandleActivationAsSessionStart")] get; set; }
 
 		// @property (assign, nonatomic, getter = shouldHandleFirstActivationAsUpdate) BOOL handleFirstActivationAsUpdate;
 		[Export ("handleFirstActivationAsUpdate")]
-		bool HandleFirstActivationAsUpdate { get; set; }
+		bool HandleFirstActivationAsUpdate { [Bind ("shouldHandleFirstActivationAsUpdate")] get; set; }
 
 		// @property (assign, nonatomic, getter = isLocationTrackingEnabled) BOOL locationTracking;
 		[Export ("locationTracking")]
-		bool LocationTracking { get; set; }
+		bool LocationTracking { [Bind ("isLocationTrackingEnabled")] get; set; }
 
 		// @property (assign, nonatomic, getter = areLogsEnabled) BOOL logsEnabled;
 		[Export ("logsEnabled")]
@@ -85,7 +85,7 @@ namespace BrivoTia
 
 		// @property (assign, nonatomic, getter = isRevenueAutoTrackingEnabled) BOOL revenueAutoTrackingEnabled;
 		[Export ("revenueAutoTrackingEnabled")]
-		bool RevenueAutoTrackingEnabled { get; set; }
+		bool RevenueAutoTrackingEnabled { [Bind ("isRevenueAutoTrackingEnabled")] get; set; }
 
 		// @property (assign, nonatomic) NSUInteger sessionTimeout;
 		[Export ("sessionTimeout")]
@@ -93,7 +93,7 @@ namespace BrivoTia
 
 		// @property (assign, nonatomic, getter = isSessionsAutoTracking) BOOL sessionsAutoTracking;
 		[Export ("sessionsAutoTracking")]
-		bool SessionsAutoTracking { get; set; }
+		bool SessionsAutoTracking { [Bind ("isSessionsAutoTracking")] get; set; }
 
 		// @property (copy, nonatomic) NSString * _Nullable userProfileID;
 		[NullAllowed, Export ("userProfileID")]

@@ -63,6 +63,15 @@ namespace AMAStandIn {
 		static bool locationTracking, accurateLocationTracking, allowsBackgroundLocationUpdates;
 		static IntPtr customLocation;
 		static string deviceID, deviceIDHash, uuid;
+		// AMAAppMetricaConfiguration's flags answer to the getters that the native header names, not
+		// to the property names.
+		static readonly Dictionary<string, string> configurationGetters = new () {
+			["isAccurateLocationTrackingEnabled"] = "accurateLocationTracking", ["isAllowsBackgroundLocationUpdatesEnabled"] = "allowsBackgroundLocationUpdates",
+			["isAppOpenTrackingEnabled"] = "appOpenTrackingEnabled", ["isDataSendingEnabled"] = "dataSendingEnabled",
+			["shouldHandleActivationAsSessionStart"] = "handleActivationAsSessionStart", ["shouldHandleFirstActivationAsUpdate"] = "handleFirstActivationAsUpdate",
+			["isLocationTrackingEnabled"] = "locationTracking", ["areLogsEnabled"] = "logsEnabled",
+			["isRevenueAutoTrackingEnabled"] = "revenueAutoTrackingEnabled", ["isSessionsAutoTracking"] = "sessionsAutoTracking",
+		};
 		static readonly Dictionary<string, string> constants = new () {
 			["kAMAAttributionSourceAdjust"] = "adjust", ["kAMAAttributionSourceAirbridge"] = "airbridge",
 			["kAMAAttributionSourceAppsflyer"] = "appsflyer", ["kAMAAttributionSourceKochava"] = "kochava",
@@ -103,6 +112,8 @@ namespace AMAStandIn {
 			var cls = Native.FindClass ("AMAAppMetricaConfiguration");
 			cls.Methods ["-initWithAPIKey:"] = (self, a) => Init (self, a, ("dataSendingEnabled", 1), ("sessionTimeout", 10));
 			Native.FindClass ("AMAReporterConfiguration").Methods ["-initWithAPIKey:"] = cls.Methods ["-initWithAPIKey:"];
+			foreach (var (getter, property) in configurationGetters)
+				cls.Methods ["-" + getter] = (self, a) => self.Ivars.GetValueOrDefault (property);
 			Native.FindClass ("AMAAppMetricaPreloadInfo").Methods ["-setAdditionalInfo:forKey:"] = (self, a) => {
 				var info = self.Ivars.TryGetValue ("additionalInfo", out var h) ? (List<KeyValuePair<IntPtr, IntPtr>>) Native.Get (h).Value : new ();
 				self.Ivars ["additionalInfo"] = Native.New ("NSDictionary", info.Append (KeyValuePair.Create (Keep (a [1]), Keep (a [0]))).ToList ());
@@ -140,7 +151,7 @@ namespace AMAStandIn {
 				self.Ivars [Key (parts [0].Substring (3))] = Keep (a [0]);
 				return IntPtr.Zero;
 			}
-			if (parts.Length == 1) {
+			if (parts.Length == 1 && !(self.Class.Name == "AMAAppMetricaConfiguration" && configurationGetters.ContainsValue (sel))) {
 				foreach (var key in new [] { sel, sel.StartsWith ("is") ? Key (sel.Substring (2)) : null, sel.StartsWith ("are") ? Key (sel.Substring (3)) : null })
 					if (key is not null && self.Ivars.TryGetValue (key, out var value))
 						return value;

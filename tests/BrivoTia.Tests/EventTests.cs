@@ -19,6 +19,18 @@ public class EventTests : SdkTest {
 	}
 
 	[Fact]
+	public void ConfigurationFlagsReadBackThroughTheirNativeGetters ()
+	{
+		var c = new AMAAppMetricaConfiguration (Key) {
+			AccurateLocationTracking = true, AllowsBackgroundLocationUpdates = true, AppOpenTrackingEnabled = true, DataSendingEnabled = false,
+			HandleActivationAsSessionStart = true, HandleFirstActivationAsUpdate = true, LocationTracking = true, LogsEnabled = true,
+			RevenueAutoTrackingEnabled = true, SessionsAutoTracking = true,
+		};
+		Assert.All (new [] { c.AccurateLocationTracking, c.AllowsBackgroundLocationUpdates, c.AppOpenTrackingEnabled, !c.DataSendingEnabled, c.HandleActivationAsSessionStart,
+			c.HandleFirstActivationAsUpdate, c.LocationTracking, c.LogsEnabled, c.RevenueAutoTrackingEnabled, c.SessionsAutoTracking }, Assert.True);
+	}
+
+	[Fact]
 	public void EventWithParametersReachesTheServerLog ()
 	{
 		Activate ();
