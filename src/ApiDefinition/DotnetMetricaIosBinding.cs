@@ -15,20 +15,20 @@ namespace ApiDefinition
         /// exactly, since the runtime does no conversion or checking.
         /// </summary>
         [DllImport(LIBOBJC_DYLIB, EntryPoint = "objc_msgSend")]
-        public static extern IntPtr IntPtr_objc_msgSend(IntPtr receiever, IntPtr selector);
+        public static extern IntPtr IntPtr_objc_msgSend(IntPtr receiver, IntPtr selector);
 
         /// <summary>
         /// The Super variants take a pointer to an objc_super record as the receiver, which
         /// SuperHandle provides, not the object handle itself.
         /// </summary>
         [DllImport(LIBOBJC_DYLIB, EntryPoint = "objc_msgSendSuper")]
-        public static extern IntPtr IntPtr_objc_msgSendSuper(IntPtr receiever, IntPtr selector);
+        public static extern IntPtr IntPtr_objc_msgSendSuper(IntPtr receiver, IntPtr selector);
 
         [DllImport(LIBOBJC_DYLIB, EntryPoint = "objc_msgSend")]
-        public static extern IntPtr IntPtr_objc_msgSend_IntPtr(IntPtr receiever, IntPtr selector, IntPtr arg1);
+        public static extern IntPtr IntPtr_objc_msgSend_IntPtr(IntPtr receiver, IntPtr selector, IntPtr arg1);
 
         [DllImport(LIBOBJC_DYLIB, EntryPoint = "objc_msgSendSuper")]
-        public static extern IntPtr IntPtr_objc_msgSendSuper_IntPtr(IntPtr receiever, IntPtr selector, IntPtr arg1);
+        public static extern IntPtr IntPtr_objc_msgSendSuper_IntPtr(IntPtr receiver, IntPtr selector, IntPtr arg1);
 
         [DllImport(LIBOBJC_DYLIB, EntryPoint = "objc_msgSend")]
         public static extern ObjCRuntime.NativeHandle NativeHandle_objc_msgSend(IntPtr receiver, IntPtr selector);
